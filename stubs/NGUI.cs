@@ -1,4 +1,4 @@
-// Stands in for NGUI, the UI kit the scripts use: only the members that they call.
+// Stands in for the NGUI kit: only what the scripts call.
 using UnityEngine;
 
 public class UISprite : MonoBehaviour { }

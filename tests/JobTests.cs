@@ -68,6 +68,7 @@ public class JobTests
     [Fact]
     public void KeyStartsBullAndEndsTutorial()
     {
+        File.Delete("PlayerPrefs.txt");
         Input.anyKey = true;
         Scene.Frame();
         Input.anyKey = false;
