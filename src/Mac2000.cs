@@ -12,8 +12,6 @@ public class Mac2000 : MonoBehaviour
 		// Needs an active object named "Bull"; otherwise the next line throws.
 		x = GameObject.Find ("Bull");
 		scr = x.GetComponent<BullMove> ();
-		
-		Destroy (gameObject);
 	}
 
 

@@ -69,6 +69,7 @@ public class JobTests
     public void KeyStartsBullAndEndsTutorial()
     {
         File.Delete("PlayerPrefs.txt");
+        Scene.Frame();
         Input.anyKey = true;
         Scene.Frame();
         Input.anyKey = false;
