@@ -49,7 +49,7 @@ public class GenerateLevel : MonoBehaviour {
         poz = curTerr.transform.position.z + dlinaTerra;
         // The int Random.Range excludes its upper bound, so only the first four prefabs are used,
         // and TerrPrefab needs at least four.
-        var go = Instantiate(TerrPrefab[Random.Range(0, 4)], new Vector3(0.23f, 0, poz), Quaternion.identity) as GameObject;
+        var go = Instantiate(TerrPrefab[Random.Range(0, 4)], new Vector3(0.23f, 0, poz), Quaternion.identity);
         go.GetComponent<DestroySegment>().Player = Player;
         go.transform.Rotate(Vector3.up * -90);
         curTerr = go;
