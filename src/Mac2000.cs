@@ -4,21 +4,21 @@ public class Mac2000 : MonoBehaviour
 {
 
 	UISprite macTutor;
-	GameObject x;
-	BullMove scr;
+	GameObject bull;
+	BullMove bullMove;
 
 	void Start ()
 	{
 		// Needs an active object named "Bull"; otherwise the next line throws.
-		x = GameObject.Find ("Bull");
-		scr = x.GetComponent<BullMove> ();
+		bull = GameObject.Find ("Bull");
+		bullMove = bull.GetComponent<BullMove> ();
 	}
 
 
 	void Update ()
 	{
 		if (Input.anyKey) {
-			scr.enabled = true;
+			bullMove.enabled = true;
 			PlayerPrefs.SetInt ("MacReq", 1);
 			PlayerPrefs.Save ();
 			Destroy (gameObject);
