@@ -6,14 +6,14 @@ public class flicker : MonoBehaviour {
     public float slider;
     public UISlider sl;
     public UISprite spr;
-    private bool flag;
+    private bool armed;
     private TweenAlpha tAlpha;
     private TweenColor tColor;
 
     // Use this for initialization
     void Start()
     {
-        flag = true;
+        armed = true;
         tAlpha = GetComponent<TweenAlpha>();
         tColor = GetComponent<TweenColor>();
         tAlpha.enabled = true;
@@ -33,14 +33,14 @@ public class flicker : MonoBehaviour {
             tAlpha.enabled = true;
             tAlpha.to = 0.07f;
         }
-        // Below 30% the bar turns red. flag lets the countdown tick start at most once per 0.5 s
+        // Below 30% the bar turns red. armed lets the countdown tick start at most once per 0.5 s
         // while the value stays low.
         if (sl.value < 0.3f)
         {
             tColor.to = Color.red;
-            if (flag)
+            if (armed)
             {
-                flag = false;
+                armed = false;
                 StartCoroutine(playTimer());
             }
         }
@@ -55,6 +55,6 @@ public class flicker : MonoBehaviour {
         SoundPlayer.Instance.Play("TimerCountdown-0.5s", 1f);
         yield return new WaitForSeconds(0.5f);
         // Re-arms the tick after the 0.5 s clip length, so ticks repeat back to back.
-        flag = true;
+        armed = true;
     }
 }
